@@ -19,7 +19,6 @@ namespace UnityEngine
         public static Vector2 operator *(Vector2 a, float d) => new Vector2(a.x * d, a.y * d);
         public static implicit operator Vector3(Vector2 v) => new Vector3(v.x, v.y, 0);
         public static implicit operator Vector2(Vector3 v) => new Vector2(v.x, v.y);
-        public override string ToString() => $"({x:F2}, {y:F2})";
     }
 
     public struct Vector3
@@ -40,10 +39,10 @@ namespace UnityEngine
         public override string ToString() => $"({x:F2}, {y:F2}, {z:F2})";
     }
 
+    // Rotation is carried, never applied.
     public struct Quaternion
     {
-        public float x, y, z, w;
-        public static Quaternion identity => new Quaternion { w = 1 };
+        public static Quaternion identity => new Quaternion();
     }
 
     public struct Color
