@@ -49,7 +49,7 @@ player.AddComponent<Animator>();
 player.AddComponent<Collider2D>();
 var pc = player.AddComponent<PlayerController>();
 pc.move_speed = 3;
-pc.jump_power = 300;
+pc.jump_power = 5;
 pc.THpowerx = 5f;
 pc.THpowery = 5f;
 player.AddComponent<Item>();

@@ -11,7 +11,7 @@ public class PlayerTests : SceneTest
         var player = NewPlayer();
         var pc = player.GetComponent<PlayerController>();
         pc.move_speed = 2;
-        pc.jump_power = 50;
+        pc.jump_power = 5;
         var ground = new GameObject("Ground") { tag = "Ground" };
         var anim = player.GetComponent<Animator>();
         var rb = player.GetComponent<Rigidbody2D>();
@@ -110,6 +110,7 @@ public class PlayerTests : SceneTest
         var pc = player.GetComponent<PlayerControlleBoss>();
         pc.THpowerx = 2f;
         pc.THpowery = 3f;
+        pc.jump_power = 5;
         var ball = new GameObject("Ball") { tag = "Item" };
         Frames(1);
         Assert.Equal("11_BT", audio.clip.name);
@@ -120,5 +121,9 @@ public class PlayerTests : SceneTest
         Key(KeyCode.F);
         Assert.Null(ball.transform.parent);
         Assert.Equal(new Vector2(2f, 3f), ball.GetComponent<Rigidbody2D>().velocity);
+
+        // The jump is one push, the same at any frame time.
+        Key(KeyCode.Space);
+        Assert.Equal(5f, player.GetComponent<Rigidbody2D>().velocity.y);
     }
 }

@@ -79,7 +79,7 @@ public class PlayerController : MonoBehaviour
         }
 
         // ジャンプ
-        Vector2 jump = new Vector2(0, jump_power * Time.deltaTime);
+        Vector2 jump = new Vector2(0, jump_power);
         if (Input.GetKeyDown(KeyCode.Space) && rb2d.velocity.y < 10)
         {
             if (rb2d.velocity.y == 0 || isGround)
