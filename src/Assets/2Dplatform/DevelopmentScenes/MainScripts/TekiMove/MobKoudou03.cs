@@ -32,7 +32,7 @@ public class MobKoudou03 : MonoBehaviour
             m_velocity += (m_target.position - transform.position) * m_speed;
             m_velocity *= m_attenuation;
             //経過時間をかけて現在位置を変数の値も加えながら取る
-            transform.position += m_velocity = m_velocity *= Time.deltaTime;
+            transform.position += m_velocity *= Time.deltaTime;
         }
     }
 
